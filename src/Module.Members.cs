@@ -21,41 +21,143 @@ internal partial class Module
     public static uint ku = 33999;
     public static uint lu = 0;
     public static uint me = 0;
+    /// <summary>
+    /// Assigns count chars from source to text in the ln layout (see Construct(ln*)): inline
+    /// below 16 chars with capacity 15, else a heap block of count + 1 bytes whose address is
+    /// stored at offset 4 with capacity count. The old heap text is deleted once the chars are
+    /// copied, so source may lie inside it.
+    /// </summary>
     public unsafe static ln* b(ln* text, sbyte* source, uint count)
     {
-        throw new NotImplementedException("issue 3");
+        int oldText = *(int*)((nint)text + 4);
+        uint oldCapacity = (uint)(*(int*)((nint)text + 24));
+        sbyte* chars;
+        uint capacity;
+        if (count < 16)
+        {
+            chars = (sbyte*)((nint)text + 4);
+            capacity = 15;
+        }
+        else
+        {
+            chars = (sbyte*)AllocateBlock(count + 1);
+            capacity = count;
+        }
+        MemCopy(chars, source, count);
+        *(sbyte*)((nint)chars + (int)count) = 0;
+        if ((uint)16 <= oldCapacity)
+        {
+            Delete((void*)oldText);
+        }
+        if (count >= 16)
+        {
+            *(int*)((nint)text + 4) = (int)chars;
+        }
+        *(int*)((nint)text + 20) = (int)count;
+        *(int*)((nint)text + 24) = (int)capacity;
+        return text;
     }
+    /// <summary>
+    /// Assigns at most count chars of other from start on; 0xFFFFFFFF takes them all.
+    /// </summary>
     public unsafe static ln* b(ln* text, ln* other, uint start, uint count)
     {
-        throw new NotImplementedException("issue 3");
+        uint available = (uint)(*(int*)((nint)other + 20)) - start;
+        if (count > available)
+        {
+            count = available;
+        }
+        return b(text, (sbyte*)((nint)GetText(other) + (int)start), count);
     }
+    /// <summary>
+    /// The text at offset 16 (see GetText(dg*)) is released as Destroy(ln*) does.
+    /// </summary>
     public unsafe static void a(dg* instance)
     {
-        throw new NotImplementedException("issue 3");
+        Destroy((ln*)((nint)instance + 16));
     }
+    /// <summary>
+    /// akg and alp release word lists of 4- and 8-byte elements: the block at offset 4 is zeroed
+    /// over ByteSize bytes and deleted, then the block and the count at offset 8 are cleared.
+    /// </summary>
     public unsafe static void akg(ff* list)
     {
-        throw new NotImplementedException("issue 3");
+        Clear((byte*)*(int*)((nint)list + 4), ByteSize(list));
+        Delete((void*)*(int*)((nint)list + 4));
+        *(int*)((nint)list + 4) = 0;
+        *(int*)((nint)list + 8) = 0;
     }
     public unsafe static void alp(lk* list)
     {
-        throw new NotImplementedException("issue 3");
+        Clear((byte*)*(int*)((nint)list + 4), ByteSize(list));
+        Delete((void*)*(int*)((nint)list + 4));
+        *(int*)((nint)list + 4) = 0;
+        *(int*)((nint)list + 8) = 0;
     }
+    /// <summary>
+    /// Zeroes the block at offset 4 over the byte count at offset 8, so its contents do not
+    /// outlive it once Destroy(ft*) deletes it.
+    /// </summary>
     public unsafe static void aos(ft* buffer)
     {
-        throw new NotImplementedException("issue 3");
+        Clear((byte*)*(int*)((nint)buffer + 4), (uint)(*(int*)((nint)buffer + 8)));
     }
+    private unsafe static void Clear(byte* block, uint count)
+    {
+        uint index = 0;
+        while (index < count)
+        {
+            *(byte*)((nint)block + (int)index) = 0;
+            index = index + 1;
+        }
+    }
+    /// <summary>
+    /// Gives Resize(cr*) a block of size bytes for data: data itself when the sizes match, else a
+    /// new block that keeps the first min(oldSize, size) bytes when preserve is set, with the old
+    /// block deleted.
+    /// </summary>
     public unsafe static int a(kp* buffer, int data, uint oldSize, uint size, [MarshalAs(UnmanagedType.U1)] bool preserve)
     {
-        throw new NotImplementedException("issue 3");
+        if (oldSize == size)
+        {
+            return data;
+        }
+        void* block = AllocateBlock(size);
+        if (preserve)
+        {
+            MemCopy(block, (void*)data, oldSize < size ? oldSize : size);
+        }
+        Delete((void*)data);
+        return (int)block;
     }
-    public static void a(ln.b first, ln.b last, eo tag)
+    /// <summary>
+    /// Reverses the chars from first up to last, swapping from both ends inwards; the tag picks
+    /// this random-access form.
+    /// </summary>
+    public unsafe static void a(ln.b first, ln.b last, eo tag)
     {
-        throw new NotImplementedException("issue 3");
+        sbyte* low = (sbyte*)*(int*)&first;
+        sbyte* high = (sbyte*)*(int*)&last;
+        while (low < high)
+        {
+            high = high - 1;
+            sbyte swapped = *low;
+            *low = *high;
+            *high = swapped;
+            low = low + 1;
+        }
     }
+    /// <summary>
+    /// Fills a parameter entry: name at offset 4, flag at 8, a cleared used byte at 9, a copy of
+    /// info at 12 and a copy of the factory's entry at 36, where GetAddress(k8*) finds it.
+    /// </summary>
     public unsafe static void a(k8* result, eg* factory, sbyte* name, lh* info, [MarshalAs(UnmanagedType.U1)] bool flag)
     {
-        throw new NotImplementedException("issue 3");
+        *(int*)((nint)result + 4) = (int)name;
+        *(sbyte*)((nint)result + 8) = (sbyte)(flag ? 1 : 0);
+        *(sbyte*)((nint)result + 9) = 0;
+        *(lh*)((nint)result + 12) = *info;
+        *GetAddress(result) = *GetAddress(factory);
     }
     public unsafe static void b(na* state, byte* block, uint bits)
     {

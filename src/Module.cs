@@ -12,12 +12,15 @@ internal partial class Module
     /// PreserveSig returns the native result as it is. SuppressUnmanagedCodeSecurity skips the
     /// stack walk for the unmanaged code permission on each call.
     /// </summary>
+    [DllImport("msvcrt", EntryPoint = "strlen")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern uint StrLen(sbyte* text);
+    [DllImport("crtheap")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void Delete(void* memory);
+    [DllImport("msvcrt", EntryPoint = "memcpy")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void* MemCopy(void* destination, void* source, uint count);
@@ -28,6 +31,7 @@ internal partial class Module
     [SpecialName]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern j6* Construct(j6* instance, int value);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9AlgorithmC2Eb")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SpecialName]
     [SuppressUnmanagedCodeSecurity]
@@ -166,6 +170,7 @@ internal partial class Module
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
     public extern static bool IsEnabled();
+    [DllImport("crtheap")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void* AllocateBlock(uint size);
