@@ -71,39 +71,51 @@ internal partial class Module
     [SpecialName]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern cc* Construct(cc* instance, dd* source);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP5Weak13MD49InitStateEPj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum16A(uint* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP5Weak13MD59InitStateEPj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum16B(uint* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP4SHA19InitStateEPj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum20A(uint* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6SHA2569InitStateEPj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum32A(uint* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6SHA5129InitStateEPm")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum64A(ulong* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6SHA3849InitStateEPm")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum48(ulong* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP5Tiger9InitStateEPm")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum24(ulong* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9RIPEMD1609InitStateEPj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum20B(uint* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9RIPEMD3209InitStateEPj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum40(uint* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9RIPEMD1289InitStateEPj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum16C(uint* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9RIPEMD2569InitStateEPj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum32B(uint* state);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9Whirlpool9InitStateEPm")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void InitChecksum64B(ulong* state);
@@ -207,6 +219,7 @@ internal partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadResult(gg* hasher, uint count, uint* first, uint* second, uint* third);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP5Weak13MD49TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum16A(uint* state, uint* result);
@@ -216,36 +229,46 @@ internal partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void Reserve(np* buffer, uint size);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP5Weak13MD59TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum16B(uint* state, uint* result);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP4SHA19TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum20A(uint* state, uint* result);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6SHA2569TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum32A(uint* state, uint* result);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6SHA5129TransformEPmPKm")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksumWide(ulong* state, ulong* result);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void Fill(lk* list, uint count, byte value);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9RIPEMD1289TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum16C(uint* state, uint* result);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9RIPEMD2569TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum32B(uint* state, uint* result);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9RIPEMD3209TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum40(uint* state, uint* result);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP5Tiger9TransformEPmPKm")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum24(ulong* state, ulong* result);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9Whirlpool9TransformEPmPKm")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum64B(ulong* state, ulong* result);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9RIPEMD1609TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadChecksum20B(uint* state, uint* result);
