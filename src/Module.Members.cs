@@ -41,16 +41,13 @@ internal partial class Module
         {
             chars = (sbyte*)AllocateBlock(count + 1);
             capacity = count;
+            *(int*)((nint)text + 4) = (int)chars;
         }
         MemCopy(chars, source, count);
         *(sbyte*)((nint)chars + (int)count) = 0;
         if ((uint)16 <= oldCapacity)
         {
             Delete((void*)oldText);
-        }
-        if (count >= 16)
-        {
-            *(int*)((nint)text + 4) = (int)chars;
         }
         *(int*)((nint)text + 20) = (int)count;
         *(int*)((nint)text + 24) = (int)capacity;
