@@ -213,9 +213,11 @@ internal partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void Copy(f* target, ja* source);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6PanamaINS_10EnumToTypeINS_9ByteOrderELi0EEEE5ResetEv")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void Reset(gg* hasher);
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6PanamaINS_10EnumToTypeINS_9ByteOrderELi0EEEE7IterateEmPKjPhPKhNS_18KeystreamOperationE")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void ReadResult(gg* hasher, uint count, uint* first, uint* second, uint* third);

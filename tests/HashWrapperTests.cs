@@ -1,7 +1,15 @@
+using System.Runtime.InteropServices;
+using System.Text;
 using Xunit;
 
 public unsafe class HashWrapperTests
 {
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP4Weak10PanamaHashINS_10EnumToTypeINS_9ByteOrderELi0EEEEC1Ev")]
+    private static extern void ConstructPanamaHash(void* hash);
+
+    [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6PanamaINS_10EnumToTypeINS_9ByteOrderELi0EEEE7IterateEmPKjPhPKhNS_18KeystreamOperationE")]
+    private static extern void Iterate(void* panama, nuint count, uint* p, byte* output, byte* input, int operation);
+
     private delegate void Step(void* hasher);
     private delegate void Feed(void* hasher, void* block);
     private delegate uint Width(void* hasher);
@@ -96,5 +104,36 @@ public unsafe class HashWrapperTests
             Assert.Equal(wrapper.Name + " " + wrapper.Digest, wrapper.Name + " " + digest);
             Assert.Equal((uint)wrapper.Digest.Length / 2, width);
         }
+    }
+
+    [Theory]
+    [InlineData("", "aa0cc954d757d7ac7779ca3342334ca471abd47d5952ac91ed837ecd5b16922b")]
+    [InlineData("The quick brown fox jumps over the lazy dog", "5f5ca355b90ac622b0aa7e654ef5f27e9e75111415b48b8afe3add1c6b89cba1")]
+    public void PanamaWrapperPushesBlocksThroughCryptoPP(string message, string expected)
+    {
+        byte* hasher = (byte*)Module.AllocateBlock(36 + 2048);
+        ConstructPanamaHash(hasher + 36);
+        byte[] text = Encoding.ASCII.GetBytes(message);
+        int length = (text.Length / 32 + 1) * 32;
+        byte* data = (byte*)Module.AllocateBlock((uint)length);
+        for (int index = 0; index < length; index++)
+        {
+            data[index] = index < text.Length ? text[index] : index == text.Length ? (byte)1 : (byte)0;
+        }
+        Module.Reset((@is*)hasher);
+        for (int offset = 0; offset < length; offset += 32)
+        {
+            Module.ReadResult((@is*)hasher, (uint*)(data + offset));
+        }
+        Module.ReadResult((gg*)(hasher + 36), 32, null, null, null);
+        byte* output = (byte*)Module.AllocateBlock(32);
+        Iterate(hasher + 36, 1, null, output, null, 4);
+        string digest = "";
+        for (int index = 0; index < 32; index++)
+        {
+            digest += output[index].ToString("x2");
+        }
+        Assert.Equal(expected, digest);
+        Assert.Equal(32u, Module.BitWidth((@is*)hasher));
     }
 }
