@@ -78,17 +78,18 @@ internal partial class Module
     /// </summary>
     public unsafe static void akg(ff* list)
     {
-        Clear((byte*)*(int*)((nint)list + 4), ByteSize(list));
-        Delete((void*)*(int*)((nint)list + 4));
-        *(int*)((nint)list + 4) = 0;
-        *(int*)((nint)list + 8) = 0;
+        ReleaseWords((nint)list, ByteSize(list));
     }
     public unsafe static void alp(lk* list)
     {
-        Clear((byte*)*(int*)((nint)list + 4), ByteSize(list));
-        Delete((void*)*(int*)((nint)list + 4));
-        *(int*)((nint)list + 4) = 0;
-        *(int*)((nint)list + 8) = 0;
+        ReleaseWords((nint)list, ByteSize(list));
+    }
+    private unsafe static void ReleaseWords(nint list, uint byteSize)
+    {
+        Clear((byte*)*(int*)(list + 4), byteSize);
+        Delete((void*)*(int*)(list + 4));
+        *(int*)(list + 4) = 0;
+        *(int*)(list + 8) = 0;
     }
     /// <summary>
     /// Zeroes the block at offset 4 over the byte count at offset 8, so its contents do not
