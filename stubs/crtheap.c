@@ -2,8 +2,9 @@
  * Module.cs binds as AllocateBlock and Delete. Module.cs keeps block addresses in 32-bit ints, so
  * every block is mapped below 2 GB: mmap with a low address hint, and null when the kernel puts
  * the block elsewhere. Each call takes its own address range from the hint at once, so calls
- * on several threads never ask for the same range. The block's mapped length sits in the 16
- * bytes before it. */
+ * on several threads never ask for the same range. Once the hint has passed 2 GB, MAP_32BIT
+ * lets the kernel place the block in a range below 2 GB that an earlier block freed. The
+ * block's mapped length sits in the 16 bytes before it. */
 #include <stddef.h>
 #include <sys/mman.h>
 
@@ -16,7 +17,7 @@ void *AllocateBlock(unsigned int size)
 {
     size_t length = ((size_t)size + HEADER + 4095) & ~(size_t)4095;
     char *wanted = __atomic_fetch_add(&hint, length, __ATOMIC_RELAXED);
-    char *block = mmap(wanted, length, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS, -1, 0);
+    char *block = mmap(wanted, length, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS | MAP_32BIT, -1, 0);
     if (block == MAP_FAILED)
         return NULL;
     if (block + length > LIMIT) {

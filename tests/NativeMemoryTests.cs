@@ -66,6 +66,13 @@ public unsafe class NativeMemoryTests
         Module.Assign(copy, Native("again"));
         Assert.Equal("again", new string(Module.GetText(copy)));
         Assert.Equal(15, Word(copy, 24));
+        // Each heap text takes at least a page, and more of them come and go than fit below 2 GB.
+        sbyte* longText = Native(Long);
+        for (int round = 0; round < 1 << 19; round++)
+        {
+            Module.Assign(copy, longText);
+        }
+        Assert.Equal(Long, new string(Module.GetText(copy)));
     }
 
     [Fact]
