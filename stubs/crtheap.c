@@ -17,7 +17,8 @@ void *AllocateBlock(unsigned int size)
 {
     size_t length = ((size_t)size + HEADER + 4095) & ~(size_t)4095;
     char *wanted = __atomic_fetch_add(&hint, length, __ATOMIC_RELAXED);
-    char *block = mmap(wanted, length, PROT_READ | PROT_WRITE, MAP_PRIVATE | MAP_ANONYMOUS | MAP_32BIT, -1, 0);
+    char *block = mmap(wanted, length, PROT_READ | PROT_WRITE,
+                       MAP_PRIVATE | MAP_ANONYMOUS | MAP_32BIT, -1, 0);
     if (block == MAP_FAILED)
         return NULL;
     if (block + length > LIMIT) {
