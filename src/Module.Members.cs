@@ -1,3 +1,4 @@
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 internal partial class Module
@@ -26,7 +27,7 @@ internal partial class Module
     /// stored at offset 4 with capacity count. The old heap text is deleted once the chars are
     /// copied, so source may lie inside it.
     /// </summary>
-    public unsafe static ln* b(ln* text, sbyte* source, uint count)
+    public unsafe static ln* Assign(ln* text, sbyte* source, uint count)
     {
         int oldText = *(int*)((nint)text + 4);
         uint oldCapacity = (uint)(*(int*)((nint)text + 24));
@@ -56,31 +57,32 @@ internal partial class Module
     /// <summary>
     /// Assigns at most count chars of other from start on; 0xFFFFFFFF takes them all.
     /// </summary>
-    public unsafe static ln* b(ln* text, ln* other, uint start, uint count)
+    public unsafe static ln* Assign(ln* text, ln* other, uint start, uint count)
     {
         uint available = (uint)(*(int*)((nint)other + 20)) - start;
         if (count > available)
         {
             count = available;
         }
-        return b(text, (sbyte*)((nint)GetText(other) + (int)start), count);
+        return Assign(text, (sbyte*)((nint)GetText(other) + (int)start), count);
     }
     /// <summary>
     /// The text at offset 16 (see GetText(dg*)) is released as Destroy(ln*) does.
     /// </summary>
-    public unsafe static void a(dg* instance)
+    public unsafe static void Destroy(dg* instance)
     {
         Destroy((ln*)((nint)instance + 16));
     }
     /// <summary>
-    /// akg and alp release word lists of 4- and 8-byte elements: the block at offset 4 is zeroed
-    /// over ByteSize bytes and deleted, then the block and the count at offset 8 are cleared.
+    /// Destroy(ff*) and Destroy(lk*) release word lists of 4- and 8-byte elements: the block at
+    /// offset 4 is zeroed over ByteSize bytes and deleted, then the block and the count at offset 8
+    /// are cleared.
     /// </summary>
-    public unsafe static void akg(ff* list)
+    public unsafe static void Destroy(ff* list)
     {
         ReleaseWords((nint)list, ByteSize(list));
     }
-    public unsafe static void alp(lk* list)
+    public unsafe static void Destroy(lk* list)
     {
         ReleaseWords((nint)list, ByteSize(list));
     }
@@ -95,7 +97,7 @@ internal partial class Module
     /// Zeroes the block at offset 4 over the byte count at offset 8, so its contents do not
     /// outlive it once Destroy(ft*) deletes it.
     /// </summary>
-    public unsafe static void aos(ft* buffer)
+    public unsafe static void Clear(ft* buffer)
     {
         Clear((byte*)*(int*)((nint)buffer + 4), (uint)(*(int*)((nint)buffer + 8)));
     }
@@ -113,7 +115,7 @@ internal partial class Module
     /// new block that keeps the first min(oldSize, size) bytes when preserve is set, with the old
     /// block deleted.
     /// </summary>
-    public unsafe static int a(kp* buffer, int data, uint oldSize, uint size, [MarshalAs(UnmanagedType.U1)] bool preserve)
+    public unsafe static int Reallocate(kp* buffer, int data, uint oldSize, uint size, [MarshalAs(UnmanagedType.U1)] bool preserve)
     {
         if (oldSize == size)
         {
@@ -131,7 +133,7 @@ internal partial class Module
     /// Reverses the chars from first up to last, swapping from both ends inwards; the tag picks
     /// this random-access form.
     /// </summary>
-    public unsafe static void a(ln.b first, ln.b last, eo tag)
+    public unsafe static void Reverse(ln.b first, ln.b last, eo tag)
     {
         sbyte* low = (sbyte*)*(int*)&first;
         sbyte* high = (sbyte*)*(int*)&last;
@@ -148,7 +150,8 @@ internal partial class Module
     /// Fills a parameter entry: name at offset 4, flag at 8, a cleared used byte at 9, a copy of
     /// info at 12 and a copy of the factory's entry at 36, where GetAddress(k8*) finds it.
     /// </summary>
-    public unsafe static void a(k8* result, eg* factory, sbyte* name, lh* info, [MarshalAs(UnmanagedType.U1)] bool flag)
+    [SpecialName]
+    public unsafe static void Construct(k8* result, eg* factory, sbyte* name, lh* info, [MarshalAs(UnmanagedType.U1)] bool flag)
     {
         *(int*)((nint)result + 4) = (int)name;
         *(sbyte*)((nint)result + 8) = (sbyte)(flag ? 1 : 0);
@@ -162,7 +165,7 @@ internal partial class Module
     /// block's little-endian words are added into sum with carry, the hash is compressed with the
     /// block, and bits is added to the 64-bit count in len.
     /// </summary>
-    public unsafe static void b(na* state, byte* block, uint bits)
+    public unsafe static void HashBlock(na* state, byte* block, uint bits)
     {
         ulong carry = 0;
         int index = 0;
@@ -306,25 +309,26 @@ internal partial class Module
     /// Nothing that these types hold is known, so, as in Destroy(h9*) and Destroy(ag*), there is
     /// nothing to release or build.
     /// </summary>
-    public unsafe static void a(oj* instance)
+    public unsafe static void Destroy(oj* instance)
     {
     }
-    public unsafe static void a(ks* instance)
+    public unsafe static void Destroy(ks* instance)
     {
     }
-    public unsafe static void a(a* instance)
+    public unsafe static void Destroy(a* instance)
     {
     }
-    public unsafe static void alb(j3* instance)
+    public unsafe static void Destroy(j3* instance)
     {
     }
-    public unsafe static void a(bk* instance)
+    public unsafe static void Destroy(bk* instance)
     {
     }
-    public unsafe static void b(@is* instance)
+    public unsafe static void Destroy(@is* instance)
     {
     }
-    public unsafe static void a(b8* instance)
+    [SpecialName]
+    public unsafe static void Construct(b8* instance)
     {
     }
 }

@@ -625,7 +625,7 @@ internal partial class Module
             offset = offset + 1;
         }
         // 256 is the 32-byte block counted in bits.
-        b(state, (byte*)((nint)state + 96), 256u);
+        HashBlock(state, (byte*)((nint)state + 96), 256u);
         uint next;
         uint end = offset + 32;
         // The test is strictly less-than, so a block ending exactly at length is not handed on
@@ -638,7 +638,7 @@ internal partial class Module
             byte* blockBase = (byte*)((nint)data - 32);
             do
             {
-                b(state, (byte*)((nint)blockBase + (int)next), 256u);
+                HashBlock(state, (byte*)((nint)blockBase + (int)next), 256u);
                 offset = offset + 32;
                 next = next + 32;
             } while (next < length);
@@ -691,19 +691,19 @@ internal partial class Module
     }
     public unsafe static void Destroy(o* instance)
     {
-        a((dg*)instance);
+        Destroy((dg*)instance);
     }
     public unsafe static void Destroy(av* instance)
     {
-        a((dg*)instance);
+        Destroy((dg*)instance);
     }
     public unsafe static void Destroy(mc* instance)
     {
-        a((dg*)instance);
+        Destroy((dg*)instance);
     }
     public unsafe static void Destroy(ja.a* instance)
     {
-        a((dg*)instance);
+        Destroy((dg*)instance);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe static bool Matches(cn* instance, sbyte* name, kr* key, void* context)
@@ -777,7 +777,7 @@ internal partial class Module
     }
     public unsafe static void Destroy(dd.a* instance)
     {
-        a((dg*)instance);
+        Destroy((dg*)instance);
     }
     /// <summary>
     /// Reverses the byte order: 0x11223344 becomes 0x44332211. The mask 16711935 (0x00FF00FF) takes
@@ -871,15 +871,15 @@ internal partial class Module
     }
     public unsafe static void Destroy(lp* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(ga* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(a0* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     [SpecialName]
     public unsafe static h6* Construct(h6* instance)
@@ -889,7 +889,7 @@ internal partial class Module
     }
     public unsafe static void Destroy(f0.a* instance)
     {
-        a((dg*)instance);
+        Destroy((dg*)instance);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     public unsafe static bool IsValid(cc* instance)
@@ -942,7 +942,7 @@ internal partial class Module
     }
     public unsafe static void Destroy(at* instance)
     {
-        a((oj*)instance);
+        Destroy((oj*)instance);
     }
     public unsafe static void Destroy(h9* instance)
     {
@@ -952,234 +952,234 @@ internal partial class Module
     }
     public unsafe static void Destroy(c* instance)
     {
-        a((ks*)instance);
+        Destroy((ks*)instance);
     }
     public unsafe static void Destroy(c9* instance)
     {
-        a((a*)instance);
+        Destroy((a*)instance);
     }
     public unsafe static void Destroy(mo* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(gf* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(i2* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(jj* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(jc* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(d3* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(d6* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(h7* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(bq* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(r* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(gj* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(kj* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(ag* instance)
     {
     }
     public unsafe static void Destroy(js* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(fe* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(cq* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(h1* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(l7* instance)
     {
-        alb((j3*)instance);
+        Destroy((j3*)instance);
     }
     public unsafe static void Destroy(bc* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(ob* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(g8* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(ca* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(cb* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(k3* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(mx* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(fo* instance)
     {
-        b((@is*)instance);
+        Destroy((@is*)instance);
     }
     public unsafe static void Destroy(gd* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(ee* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(b5* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(@if* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(id* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(b9* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(ae* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(gt* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(j* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(dy* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(fv* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(gk* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(dv* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(b0* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(mq* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(bz* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(nq* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(it* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(n7* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(ny* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(oa* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(gv* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(lt* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(ed* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(cm* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(gi* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(ad* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(nj* instance)
     {
-        akg((ff*)instance);
+        Destroy((ff*)instance);
     }
     public unsafe static void Destroy(jr* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     public unsafe static void Destroy(au* instance)
     {
-        alp((lk*)instance);
+        Destroy((lk*)instance);
     }
     /// <summary>
     /// ln keeps short text inline. The int at offset 24 is the capacity and the int at offset 20 is
@@ -1202,9 +1202,9 @@ internal partial class Module
         *(int*)((nint)text + 24) = 15;
         *(int*)((nint)text + 20) = 0;
         *(sbyte*)((nint)text + 4) = 0;
-        // The empty state is set first, so text is already a valid empty string when b receives
-        // it. b is given 0 and 0xFFFFFFFF as start and count.
-        b(text, other, 0, unchecked((uint)(-1)));
+        // The empty state is set first, so text is already a valid empty string when Assign
+        // receives it. Assign is given 0 and 0xFFFFFFFF as start and count.
+        Assign(text, other, 0, unchecked((uint)(-1)));
         return text;
     }
     [SpecialName]
@@ -1214,7 +1214,7 @@ internal partial class Module
         *(int*)((nint)text + 20) = 0;
         *(sbyte*)((nint)text + 4) = 0;
         uint length = StrLen(source);
-        b(text, source, length);
+        Assign(text, source, length);
         return text;
     }
     /// <summary>
@@ -1382,12 +1382,12 @@ internal partial class Module
         InitChecksum24((ulong*)*(int*)((nint)hasher + 24));
     }
     /// <summary>
-    /// aos runs before the block at offset 4 is deleted. The field is cleared after Delete so it
+    /// Clear runs before the block at offset 4 is deleted. The field is cleared after Delete so it
     /// does not keep the freed address.
     /// </summary>
     public unsafe static void Destroy(ft* buffer)
     {
-        aos(buffer);
+        Clear(buffer);
         Delete((void*)*(int*)((nint)buffer + 4));
         *(int*)((nint)buffer + 4) = 0;
     }
@@ -2185,16 +2185,16 @@ internal partial class Module
     [SpecialName]
     public unsafe static dh* Construct(dh* instance)
     {
-        a((b8*)instance);
+        Construct((b8*)instance);
         return instance;
     }
     public unsafe static void Destroy(h6.a* instance)
     {
-        a((dg*)instance);
+        Destroy((dg*)instance);
     }
     public unsafe static void Destroy(bp.a* instance)
     {
-        a((dg*)instance);
+        Destroy((dg*)instance);
     }
     public unsafe static void Destroy(oe* instance)
     {
@@ -2202,7 +2202,7 @@ internal partial class Module
     public unsafe static ln* Assign(ln* text, sbyte* source)
     {
         uint length = StrLen(source);
-        return b(text, source, length);
+        return Assign(text, source, length);
     }
     public unsafe static sbyte* GetText(ln* text)
     {
@@ -2218,15 +2218,16 @@ internal partial class Module
         return (sbyte*)result;
     }
     /// <summary>
-    /// The old size and data pointer are both read before either field changes. The value a returns
-    /// replaces the data pointer at offset 8, and only then is the new size stored at offset 4.
+    /// The old size and data pointer are both read before either field changes. The value Reallocate
+    /// returns replaces the data pointer at offset 8, and only then is the new size stored at
+    /// offset 4.
     /// </summary>
     public unsafe static void Resize(cr* buffer, uint size)
     {
         int data;
         uint oldSize = (uint)(*(int*)((nint)buffer + 4));
         data = *(int*)((nint)buffer + 8);
-        *(int*)((nint)buffer + 8) = a((kp*)buffer, data, oldSize, size, true);
+        *(int*)((nint)buffer + 8) = Reallocate((kp*)buffer, data, oldSize, size, true);
         *(int*)((nint)buffer + 4) = (int)size;
     }
     /// <summary>
@@ -2258,7 +2259,7 @@ internal partial class Module
     /// </summary>
     public unsafe static k8* Create(eg* factory, k8* result, sbyte* name, lh* info)
     {
-        a(result, factory, name, info, *(byte*)((nint)factory + 8) != 0);
+        Construct(result, factory, name, info, *(byte*)((nint)factory + 8) != 0);
         return result;
     }
     /// <summary>
@@ -2338,7 +2339,7 @@ internal partial class Module
     public static void Process(ln.b first, ln.b last)
     {
         eo tag = new eo();
-        a(first, last, tag);
+        Reverse(first, last, tag);
     }
     public unsafe static void Destroy(by.a* instance)
     {
@@ -2346,7 +2347,7 @@ internal partial class Module
     }
     public unsafe static void Destroy(g6.a* instance)
     {
-        a((bk*)((nint)instance + 12));
+        Destroy((bk*)((nint)instance + 12));
     }
     /// <summary>
     /// The word at offset 4 holds either null or a pointer to a heap ln. The ln's own heap text is

@@ -28,7 +28,7 @@ public unsafe class GostTests
             {
                 state[96 + index] = 0;
             }
-            Module.b((na*)state, state + 96, (uint)count * 8);
+            Module.HashBlock((na*)state, state + 96, (uint)count * 8);
         }
         Module.Compress((uint*)(state + 32), (uint*)(state + 64));
         Module.Compress((uint*)(state + 32), (uint*)state);

@@ -102,9 +102,9 @@ public unsafe class NativeMemoryTests
         ln* part = (ln*)Block(28);
         Module.Construct(text, Native(Long));
         Module.Construct(part);
-        Module.b(part, text, 10, 20);
+        Module.Assign(part, text, 10, 20);
         Assert.Equal("abcdefghijklmnopqrst", new string(Module.GetText(part)));
-        Module.b(part, text, 36, uint.MaxValue);
+        Module.Assign(part, text, 36, uint.MaxValue);
         Assert.Equal("ABCD", new string(Module.GetText(part)));
         ln.b first;
         ln.b last;
