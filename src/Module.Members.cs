@@ -8,19 +8,19 @@ internal partial class Module
     /// </summary>
     public const uint CS_FILE_NUM_TYPE = 28;
     /// <summary>
-    /// Parameters of ComputeCrcAugmented and ComputeCrcDirect: of is the polynomial 0x1021 with
-    /// the x^12 and x^5 terms of Update(ushort*), mr its top bit 0x8000 and oo the 16-bit mask.
-    /// nz is the direct start 0xFFFF, as in ResetCrc16A, and ku (0x84CF) is the augmented start
-    /// that 16 zero rounds turn into nz, so both routines agree. lu and me reflect the input
-    /// bytes and the result when non-zero.
+    /// Parameters of ComputeCrcAugmented and ComputeCrcDirect: the polynomial 0x1021 with the x^12
+    /// and x^5 terms of Update(ushort*), its top bit 0x8000 and the 16-bit mask. The direct start
+    /// is 0xFFFF, as in ResetCrc16A, and the augmented start (0x84CF) is the value that 16 zero
+    /// rounds turn into it, so both routines agree. The input bytes and the result are reflected
+    /// when CrcReflectInput and CrcReflectOutput are non-zero.
     /// </summary>
-    public static uint of = 4129;
-    public static uint mr = 32768;
-    public static uint oo = 65535;
-    public static uint nz = 65535;
-    public static uint ku = 33999;
-    public static uint lu = 0;
-    public static uint me = 0;
+    public static uint CrcPolynomial = 4129;
+    public static uint CrcTopBit = 32768;
+    public static uint CrcMask = 65535;
+    public static uint CrcDirectStart = 65535;
+    public static uint CrcAugmentedStart = 33999;
+    public static uint CrcReflectInput = 0;
+    public static uint CrcReflectOutput = 0;
     /// <summary>
     /// Assigns count chars from source to text in the ln layout (see Construct(ln*)): inline
     /// below 16 chars with capacity 15, else a heap block of count + 1 bytes whose address is

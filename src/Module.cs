@@ -369,13 +369,13 @@ internal partial class Module
     }
     /// <summary>
     /// Bit-at-a-time CRC in the augmented form. Each message bit is shifted into the bottom of crc,
-    /// and the bit selected by mr before the shift decides whether of is XORed in. The 16 zero
-    /// rounds and the 16-bit output reversal tie this routine to a 16-bit register. With length 0
-    /// the start value still goes through the 16 zero rounds.
+    /// and the bit selected by CrcTopBit before the shift decides whether CrcPolynomial is XORed
+    /// in. The 16 zero rounds and the 16-bit output reversal tie this routine to a 16-bit register.
+    /// With length 0 the start value still goes through the 16 zero rounds.
     /// </summary>
     public unsafe static uint ComputeCrcAugmented(byte* data, uint length)
     {
-        uint crc = ku;
+        uint crc = CrcAugmentedStart;
         uint outBit;
         uint inBit;
         uint sourceBit;
@@ -392,9 +392,9 @@ internal partial class Module
             {
                 current = *data;
                 data = data + 1;
-                // When lu is non-zero each byte is bit-reversed before use, so its lowest bit
-                // enters first. 0x01 becomes 0x80 and 0x03 becomes 0xC0.
-                if (lu != 0)
+                // When CrcReflectInput is non-zero each byte is bit-reversed before use, so its
+                // lowest bit enters first. 0x01 becomes 0x80 and 0x03 becomes 0xC0.
+                if (CrcReflectInput != 0)
                 {
                     byteBit = 1;
                     reflectedByte = 0;
@@ -415,10 +415,10 @@ internal partial class Module
                 do
                 {
                     // The bit is captured before the shift, because the shift moves it away from
-                    // the position mr tests.
-                    uint carry = mr & crc;
+                    // the position CrcTopBit tests.
+                    uint carry = CrcTopBit & crc;
                     // crc is not trimmed after each shift. Bits above the register width stay in
-                    // crc until the final reversal or the final AND with oo.
+                    // crc until the final reversal or the final AND with CrcMask.
                     crc = crc * 2;
                     if ((inBit & current) != 0)
                     {
@@ -426,7 +426,7 @@ internal partial class Module
                     }
                     if (carry != 0)
                     {
-                        crc = crc ^ of;
+                        crc = crc ^ CrcPolynomial;
                     }
                     inBit = inBit >> 1;
                 } while (inBit != 0);
@@ -438,17 +438,17 @@ internal partial class Module
         zeroRounds = 16;
         do
         {
-            uint overflow = mr & crc;
+            uint overflow = CrcTopBit & crc;
             crc = crc * 2;
             if (overflow != 0)
             {
-                crc = crc ^ of;
+                crc = crc ^ CrcPolynomial;
             }
             zeroRounds = zeroRounds - 1;
         } while (zeroRounds > 0);
-        // When me is non-zero the low 16 bits of crc are reversed, and any bits above bit 15 are
-        // dropped here. 0x0001 becomes 0x8000 and 0x00F0 becomes 0x0F00.
-        if (me != 0)
+        // When CrcReflectOutput is non-zero the low 16 bits of crc are reversed, and any bits above
+        // bit 15 are dropped here. 0x0001 becomes 0x8000 and 0x00F0 becomes 0x0F00.
+        if (CrcReflectOutput != 0)
         {
             targetBit = 1;
             reversed = 0;
@@ -464,18 +464,19 @@ internal partial class Module
             } while (outBit != 0);
             crc = reversed;
         }
-        // The AND with oo comes after the reversal, so it applies to the reversed value.
-        return oo & crc;
+        // The AND with CrcMask comes after the reversal, so it applies to the reversed value.
+        return CrcMask & crc;
     }
     /// <summary>
-    /// Bit-at-a-time CRC in the direct form. Each message bit is XORed with the bit selected by mr
-    /// as that bit leaves the register, so no zero rounds are needed afterwards. On the same data
-    /// it matches ComputeCrcAugmented only when nz equals ku already advanced through 16 zero
-    /// rounds. With length 0 the result is nz after the optional reversal and the AND with oo.
+    /// Bit-at-a-time CRC in the direct form. Each message bit is XORed with the bit selected by
+    /// CrcTopBit as that bit leaves the register, so no zero rounds are needed afterwards. On the
+    /// same data it matches ComputeCrcAugmented only when CrcDirectStart equals CrcAugmentedStart
+    /// already advanced through 16 zero rounds. With length 0 the result is CrcDirectStart after
+    /// the optional reversal and the AND with CrcMask.
     /// </summary>
     public unsafe static uint ComputeCrcDirect(byte* data, uint length)
     {
-        uint crc = nz;
+        uint crc = CrcDirectStart;
         uint outBit;
         uint inBit;
         uint sourceBit;
@@ -492,7 +493,7 @@ internal partial class Module
             {
                 current = *data;
                 data = data + 1;
-                if (lu != 0)
+                if (CrcReflectInput != 0)
                 {
                     byteBit = 1;
                     reflectedByte = 0;
@@ -512,23 +513,24 @@ internal partial class Module
                 do
                 {
                     // feedback starts as the bit about to leave the register, and a set input bit
-                    // flips it. So of is applied when exactly one of the two bits is set.
-                    feedback = mr & crc;
+                    // flips it. So CrcPolynomial is applied when exactly one of the two bits is
+                    // set.
+                    feedback = CrcTopBit & crc;
                     crc = crc * 2;
                     if ((inBit & current) != 0)
                     {
-                        feedback = feedback ^ mr;
+                        feedback = feedback ^ CrcTopBit;
                     }
                     if (feedback != 0)
                     {
-                        crc = crc ^ of;
+                        crc = crc ^ CrcPolynomial;
                     }
                     inBit = inBit >> 1;
                 } while (inBit != 0);
                 remaining = remaining - 1;
             } while (remaining > 0);
         }
-        if (me != 0)
+        if (CrcReflectOutput != 0)
         {
             targetBit = 1;
             reversed = 0;
@@ -544,7 +546,7 @@ internal partial class Module
             } while (outBit != 0);
             crc = reversed;
         }
-        return oo & crc;
+        return CrcMask & crc;
     }
     public unsafe static void ResetCrc16C(ushort* crc)
     {

@@ -37,7 +37,7 @@ public unsafe class RegisterTests
             Assert.Equal(0x29B1u, Module.ComputeCrcAugmented(data, 9));
             Assert.Equal(0x29B1u, Module.ComputeCrcDirect(data, 9));
             Assert.Equal(0xFFFFu, Module.ComputeCrcDirect(data, 0));
-            Module.lu = Module.me = 1;
+            Module.CrcReflectInput = Module.CrcReflectOutput = 1;
             try
             {
                 Assert.Equal(0x6F91u, Module.ComputeCrcAugmented(data, 9));
@@ -45,7 +45,7 @@ public unsafe class RegisterTests
             }
             finally
             {
-                Module.lu = Module.me = 0;
+                Module.CrcReflectInput = Module.CrcReflectOutput = 0;
             }
         }
         Assert.Equal(0x8u, Module.Reflect(0x1, 4));
