@@ -22,12 +22,12 @@ internal partial class Module
     public static uint CrcReflectInput = 0;
     public static uint CrcReflectOutput = 0;
     /// <summary>
-    /// Assigns count chars from source to text in the ln layout (see Construct(ln*)): inline
-    /// below 16 chars with capacity 15, else a heap block of count + 1 bytes whose address is
-    /// stored at offset 4 with capacity count. The old heap text is deleted once the chars are
-    /// copied, so source may lie inside it.
+    /// Assigns count chars from source to text in the NativeString layout (see
+    /// Construct(NativeString*)): inline below 16 chars with capacity 15, else a heap block of
+    /// count + 1 bytes whose address is stored at offset 4 with capacity count. The old heap text
+    /// is deleted once the chars are copied, so source may lie inside it.
     /// </summary>
-    public unsafe static ln* Assign(ln* text, sbyte* source, uint count)
+    public unsafe static NativeString* Assign(NativeString* text, sbyte* source, uint count)
     {
         int oldText = *(int*)((nint)text + 4);
         uint oldCapacity = (uint)(*(int*)((nint)text + 24));
@@ -57,7 +57,7 @@ internal partial class Module
     /// <summary>
     /// Assigns at most count chars of other from start on; 0xFFFFFFFF takes them all.
     /// </summary>
-    public unsafe static ln* Assign(ln* text, ln* other, uint start, uint count)
+    public unsafe static NativeString* Assign(NativeString* text, NativeString* other, uint start, uint count)
     {
         uint available = (uint)(*(int*)((nint)other + 20)) - start;
         if (count > available)
@@ -67,11 +67,11 @@ internal partial class Module
         return Assign(text, (sbyte*)((nint)GetText(other) + (int)start), count);
     }
     /// <summary>
-    /// The text at offset 16 (see GetText(dg*)) is released as Destroy(ln*) does.
+    /// The text at offset 16 (see GetText(dg*)) is released as Destroy(NativeString*) does.
     /// </summary>
     public unsafe static void Destroy(dg* instance)
     {
-        Destroy((ln*)((nint)instance + 16));
+        Destroy((NativeString*)((nint)instance + 16));
     }
     /// <summary>
     /// Destroy(ff*) and Destroy(lk*) release word lists of 4- and 8-byte elements: the block at
@@ -133,7 +133,7 @@ internal partial class Module
     /// Reverses the chars from first up to last, swapping from both ends inwards; the tag picks
     /// this random-access form.
     /// </summary>
-    public unsafe static void Reverse(ln.b first, ln.b last, eo tag)
+    public unsafe static void Reverse(NativeString.Iterator first, NativeString.Iterator last, eo tag)
     {
         sbyte* low = (sbyte*)*(int*)&first;
         sbyte* high = (sbyte*)*(int*)&last;

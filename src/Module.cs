@@ -197,10 +197,10 @@ internal partial class Module
     public unsafe static extern sbyte* GetText(kr* text);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public unsafe static extern uint Insert(dd* settings, dd* key, uint* index, ln* value, bool replace);
+    public unsafe static extern uint Insert(dd* settings, dd* key, uint* index, NativeString* value, bool replace);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public unsafe static extern uint Insert(dd* settings, dd* key, ln* value, bool replace);
+    public unsafe static extern uint Insert(dd* settings, dd* key, NativeString* value, bool replace);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void Copy(a* target, ja* source);
@@ -659,8 +659,8 @@ internal partial class Module
         *(int*)((nint)state + 128) = (int)count;
     }
     /// <summary>
-    /// The text inside owner starts at offset 12 and uses the ln layout. The capacity at +24
-    /// chooses between the inline bytes at +4 and the pointer stored there.
+    /// The text inside owner starts at offset 12 and uses the NativeString layout. The capacity at
+    /// +24 chooses between the inline bytes at +4 and the pointer stored there.
     /// </summary>
     public unsafe static sbyte* GetText(d4* owner)
     {
@@ -830,12 +830,12 @@ internal partial class Module
         }
         return (uint)empty;
     }
-    public unsafe static uint Insert(d7* settings, dd* key, uint* index, ln* value, [MarshalAs(UnmanagedType.U1)] bool replace)
+    public unsafe static uint Insert(d7* settings, dd* key, uint* index, NativeString* value, [MarshalAs(UnmanagedType.U1)] bool replace)
     {
         *(int*)index = 0;
         return 0;
     }
-    public unsafe static uint Insert(d7* settings, dd* key, uint* index, uint position, ln* value, [MarshalAs(UnmanagedType.U1)] bool replace)
+    public unsafe static uint Insert(d7* settings, dd* key, uint* index, uint position, NativeString* value, [MarshalAs(UnmanagedType.U1)] bool replace)
     {
         return 0;
     }
@@ -854,8 +854,8 @@ internal partial class Module
     }
     public unsafe static void Destroy(g0* instance)
     {
-        // The text at offset 4 uses the ln layout. It is released and reset to the empty inline
-        // state in the same way as Destroy(ln*).
+        // The text at offset 4 uses the NativeString layout. It is released and reset to the empty
+        // inline state in the same way as Destroy(NativeString*).
         g0* text = (g0*)((nint)instance + 4);
         if ((uint)16 <= (uint)(*(int*)((nint)text + 24)))
         {
@@ -1184,14 +1184,14 @@ internal partial class Module
         Destroy((lk*)instance);
     }
     /// <summary>
-    /// ln keeps short text inline. The int at offset 24 is the capacity and the int at offset 20 is
-    /// the length. Below capacity 16, the characters sit in the 16 bytes from offset 4. From 16 up,
-    /// offset 4 holds a pointer to heap text, read as a 32-bit int, so this layout assumes 4-byte
-    /// pointers. Capacity 15, length 0 and a zero first byte form the empty state: 15 characters
-    /// plus the terminator fill the 16 inline bytes.
+    /// NativeString keeps short text inline. The int at offset 24 is the capacity and the int at
+    /// offset 20 is the length. Below capacity 16, the characters sit in the 16 bytes from offset
+    /// 4. From 16 up, offset 4 holds a pointer to heap text, read as a 32-bit int, so this layout
+    /// assumes 4-byte pointers. Capacity 15, length 0 and a zero first byte form the empty state:
+    /// 15 characters plus the terminator fill the 16 inline bytes.
     /// </summary>
     [SpecialName]
-    public unsafe static ln* Construct(ln* text)
+    public unsafe static NativeString* Construct(NativeString* text)
     {
         *(int*)((nint)text + 24) = 15;
         *(int*)((nint)text + 20) = 0;
@@ -1199,7 +1199,7 @@ internal partial class Module
         return text;
     }
     [SpecialName]
-    public unsafe static ln* Construct(ln* text, ln* other)
+    public unsafe static NativeString* Construct(NativeString* text, NativeString* other)
     {
         *(int*)((nint)text + 24) = 15;
         *(int*)((nint)text + 20) = 0;
@@ -1210,7 +1210,7 @@ internal partial class Module
         return text;
     }
     [SpecialName]
-    public unsafe static ln* Construct(ln* text, sbyte* source)
+    public unsafe static NativeString* Construct(NativeString* text, sbyte* source)
     {
         *(int*)((nint)text + 24) = 15;
         *(int*)((nint)text + 20) = 0;
@@ -1224,7 +1224,7 @@ internal partial class Module
     /// fields are then reset to the empty inline state. A second Destroy therefore finds capacity
     /// 15 and deletes nothing.
     /// </summary>
-    public unsafe static void Destroy(ln* text)
+    public unsafe static void Destroy(NativeString* text)
     {
         if ((uint)16 <= (uint)(*(int*)((nint)text + 24)))
         {
@@ -2201,12 +2201,12 @@ internal partial class Module
     public unsafe static void Destroy(oe* instance)
     {
     }
-    public unsafe static ln* Assign(ln* text, sbyte* source)
+    public unsafe static NativeString* Assign(NativeString* text, sbyte* source)
     {
         uint length = StrLen(source);
         return Assign(text, source, length);
     }
-    public unsafe static sbyte* GetText(ln* text)
+    public unsafe static sbyte* GetText(NativeString* text)
     {
         nint result;
         if ((uint)16 <= (uint)(*(int*)((nint)text + 24)))
@@ -2338,7 +2338,7 @@ internal partial class Module
         Assign((aw*)((nint)handler + 4), (lm*)handler, length);
         Update((c4*)handler, data, length);
     }
-    public static void Process(ln.b first, ln.b last)
+    public static void Process(NativeString.Iterator first, NativeString.Iterator last)
     {
         eo tag = new eo();
         Reverse(first, last, tag);
@@ -2352,14 +2352,15 @@ internal partial class Module
         Destroy((bk*)((nint)instance + 12));
     }
     /// <summary>
-    /// The word at offset 4 holds either null or a pointer to a heap ln. The ln's own heap text is
-    /// released before the ln itself is deleted, because the text pointer lives inside it.
+    /// The word at offset 4 holds either null or a pointer to a heap NativeString. The
+    /// NativeString's own heap text is released before the NativeString itself is deleted, because
+    /// the text pointer lives inside it.
     /// </summary>
     public unsafe static void Destroy(ha* instance)
     {
-        ln* text;
+        NativeString* text;
         ha* holder = (ha*)((nint)instance + 4);
-        text = (ln*)*(int*)holder;
+        text = (NativeString*)*(int*)holder;
         if (text != null)
         {
             if ((uint)16 <= (uint)(*(int*)((nint)text + 24)))
@@ -2375,7 +2376,7 @@ internal partial class Module
     public unsafe static void Destroy(bg* instance)
     {
         // Same steps as Destroy(ha*), but here the pointer sits at offset 0.
-        ln* text = (ln*)*(int*)instance;
+        NativeString* text = (NativeString*)*(int*)instance;
         if (text != null)
         {
             if ((uint)16 <= (uint)(*(int*)((nint)text + 24)))

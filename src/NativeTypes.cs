@@ -330,10 +330,10 @@ internal struct lk { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct lm { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct ln
+internal struct NativeString
 {
     [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct b { }
+    internal struct Iterator { }
 }
 [StructLayout(LayoutKind.Sequential, Size = 20)]
 internal struct lo { }

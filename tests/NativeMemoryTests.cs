@@ -46,8 +46,8 @@ public unsafe class NativeMemoryTests
     [Fact]
     public void TextsStayInlineBelowSixteenCharsAndGoToTheHeapFromThere()
     {
-        ln* text = (ln*)Block(28);
-        ln* copy = (ln*)Block(28);
+        NativeString* text = (NativeString*)Block(28);
+        NativeString* copy = (NativeString*)Block(28);
         Module.Construct(text, Native("short"));
         Assert.Equal("short", new string(Module.GetText(text)));
         Assert.Equal(15, Word(text, 24));
@@ -79,13 +79,13 @@ public unsafe class NativeMemoryTests
     public void OwnersReleaseTheirTexts()
     {
         o* owner = (o*)Block(44);
-        Module.Construct((ln*)((nint)owner + 16), Native(Long));
+        Module.Construct((NativeString*)((nint)owner + 16), Native(Long));
         Assert.Equal(Long, new string(Module.GetText((dg*)owner)));
         void* ownerText = Module.GetText((dg*)owner);
         Module.Destroy(owner);
         Assert.False(IsMapped(ownerText));
         Assert.Equal(0, *Module.GetText((dg*)owner));
-        ln* held = (ln*)Block(28);
+        NativeString* held = (NativeString*)Block(28);
         Module.Construct(held, Native(Long));
         void* heldText = Module.GetText(held);
         bg* holder = (bg*)Block(4);
@@ -98,16 +98,16 @@ public unsafe class NativeMemoryTests
     [Fact]
     public void PartOfATextAndItsReversal()
     {
-        ln* text = (ln*)Block(28);
-        ln* part = (ln*)Block(28);
+        NativeString* text = (NativeString*)Block(28);
+        NativeString* part = (NativeString*)Block(28);
         Module.Construct(text, Native(Long));
         Module.Construct(part);
         Module.Assign(part, text, 10, 20);
         Assert.Equal("abcdefghijklmnopqrst", new string(Module.GetText(part)));
         Module.Assign(part, text, 36, uint.MaxValue);
         Assert.Equal("ABCD", new string(Module.GetText(part)));
-        ln.b first;
-        ln.b last;
+        NativeString.Iterator first;
+        NativeString.Iterator last;
         *(int*)&first = (int)Module.GetText(part);
         *(int*)&last = (int)Module.GetText(part) + 4;
         Module.Process(first, last);
