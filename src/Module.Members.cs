@@ -324,7 +324,7 @@ internal partial class Module
     public unsafe static void Destroy(bk* instance)
     {
     }
-    public unsafe static void Destroy(@is* instance)
+    public unsafe static void Destroy(PanamaHasher* instance)
     {
     }
     [SpecialName]

@@ -216,11 +216,11 @@ internal partial class Module
     [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6PanamaINS_10EnumToTypeINS_9ByteOrderELi0EEEE5ResetEv")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public unsafe static extern void Reset(gg* hasher);
+    public unsafe static extern void Reset(Panama* hasher);
     [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP6PanamaINS_10EnumToTypeINS_9ByteOrderELi0EEEE7IterateEmPKjPhPKhNS_18KeystreamOperationE")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public unsafe static extern void ReadResult(gg* hasher, uint count, uint* first, uint* second, uint* third);
+    public unsafe static extern void ReadResult(Panama* hasher, uint count, uint* first, uint* second, uint* third);
     [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP5Weak13MD49TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -1061,7 +1061,7 @@ internal partial class Module
     }
     public unsafe static void Destroy(fo* instance)
     {
-        Destroy((@is*)instance);
+        Destroy((PanamaHasher*)instance);
     }
     public unsafe static void Destroy(gd* instance)
     {
@@ -1071,47 +1071,47 @@ internal partial class Module
     {
         Destroy((lk*)instance);
     }
-    public unsafe static void Destroy(b5* instance)
+    public unsafe static void Destroy(Md4Hasher* instance)
     {
         Destroy((ff*)instance);
     }
-    public unsafe static void Destroy(@if* instance)
+    public unsafe static void Destroy(Md5Hasher* instance)
     {
         Destroy((ff*)instance);
     }
-    public unsafe static void Destroy(id* instance)
+    public unsafe static void Destroy(Sha1Hasher* instance)
     {
         Destroy((ff*)instance);
     }
-    public unsafe static void Destroy(b9* instance)
+    public unsafe static void Destroy(Sha256Hasher* instance)
     {
         Destroy((ff*)instance);
     }
-    public unsafe static void Destroy(ae* instance)
+    public unsafe static void Destroy(Sha384Hasher* instance)
     {
         Destroy((lk*)instance);
     }
-    public unsafe static void Destroy(gt* instance)
+    public unsafe static void Destroy(Sha512Hasher* instance)
     {
         Destroy((lk*)instance);
     }
-    public unsafe static void Destroy(j* instance)
+    public unsafe static void Destroy(Ripemd128Hasher* instance)
     {
         Destroy((ff*)instance);
     }
-    public unsafe static void Destroy(dy* instance)
+    public unsafe static void Destroy(Ripemd256Hasher* instance)
     {
         Destroy((ff*)instance);
     }
-    public unsafe static void Destroy(fv* instance)
+    public unsafe static void Destroy(Ripemd320Hasher* instance)
     {
         Destroy((ff*)instance);
     }
-    public unsafe static void Destroy(gk* instance)
+    public unsafe static void Destroy(TigerHasher* instance)
     {
         Destroy((lk*)instance);
     }
-    public unsafe static void Destroy(dv* instance)
+    public unsafe static void Destroy(WhirlpoolHasher* instance)
     {
         Destroy((lk*)instance);
     }
@@ -1119,7 +1119,7 @@ internal partial class Module
     {
         Destroy((ff*)instance);
     }
-    public unsafe static void Destroy(mq* instance)
+    public unsafe static void Destroy(Ripemd160Hasher* instance)
     {
         Destroy((ff*)instance);
     }
@@ -1292,94 +1292,94 @@ internal partial class Module
     /// Reset must run before the first update so the state starts from the routine's own start
     /// value.
     /// </summary>
-    public unsafe static uint BitWidth(b5* hasher)
+    public unsafe static uint BitWidth(Md4Hasher* hasher)
     {
         return 16;
     }
-    public unsafe static void ReadResult(b5* hasher, uint* result)
+    public unsafe static void ReadResult(Md4Hasher* hasher, uint* result)
     {
         ReadChecksum16A((uint*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(b5* hasher)
+    public unsafe static void Reset(Md4Hasher* hasher)
     {
         InitChecksum16A((uint*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(@if* hasher)
+    public unsafe static uint BitWidth(Md5Hasher* hasher)
     {
         return 16;
     }
-    public unsafe static void ReadResult(@if* hasher, uint* result)
+    public unsafe static void ReadResult(Md5Hasher* hasher, uint* result)
     {
         ReadChecksum16B((uint*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(@if* hasher)
+    public unsafe static void Reset(Md5Hasher* hasher)
     {
         InitChecksum16B((uint*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(id* hasher)
+    public unsafe static uint BitWidth(Sha1Hasher* hasher)
     {
         return 20;
     }
-    public unsafe static void ReadResult(id* hasher, uint* result)
+    public unsafe static void ReadResult(Sha1Hasher* hasher, uint* result)
     {
         ReadChecksum20A((uint*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(id* hasher)
+    public unsafe static void Reset(Sha1Hasher* hasher)
     {
         InitChecksum20A((uint*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(b9* hasher)
+    public unsafe static uint BitWidth(Sha256Hasher* hasher)
     {
         return 32;
     }
-    public unsafe static void ReadResult(b9* hasher, uint* result)
+    public unsafe static void ReadResult(Sha256Hasher* hasher, uint* result)
     {
         ReadChecksum32A((uint*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(b9* hasher)
+    public unsafe static void Reset(Sha256Hasher* hasher)
     {
         InitChecksum32A((uint*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(gt* hasher)
+    public unsafe static uint BitWidth(Sha512Hasher* hasher)
     {
         return 64;
     }
     /// <summary>
-    /// gt and ae both read through ReadChecksumWide. They differ only in their init routine and in
-    /// the width BitWidth reports, 64 against 48.
+    /// Sha512Hasher and Sha384Hasher both read through ReadChecksumWide. They differ only in their
+    /// init routine and in the width BitWidth reports, 64 against 48.
     /// </summary>
-    public unsafe static void ReadResult(gt* hasher, ulong* result)
+    public unsafe static void ReadResult(Sha512Hasher* hasher, ulong* result)
     {
         ReadChecksumWide((ulong*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(gt* hasher)
+    public unsafe static void Reset(Sha512Hasher* hasher)
     {
         InitChecksum64A((ulong*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(ae* hasher)
+    public unsafe static uint BitWidth(Sha384Hasher* hasher)
     {
         return 48;
     }
-    public unsafe static void ReadResult(ae* hasher, ulong* result)
+    public unsafe static void ReadResult(Sha384Hasher* hasher, ulong* result)
     {
         ReadChecksumWide((ulong*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(ae* hasher)
+    public unsafe static void Reset(Sha384Hasher* hasher)
     {
         InitChecksum48((ulong*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(gk* hasher)
+    public unsafe static uint BitWidth(TigerHasher* hasher)
     {
         return 24;
     }
     /// <summary>
-    /// gk reports 24 bits but reads into a ulong, like the wider hashers.
+    /// TigerHasher reports 24 bits but reads into a ulong, like the wider hashers.
     /// </summary>
-    public unsafe static void ReadResult(gk* hasher, ulong* result)
+    public unsafe static void ReadResult(TigerHasher* hasher, ulong* result)
     {
         ReadChecksum24((ulong*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(gk* hasher)
+    public unsafe static void Reset(TigerHasher* hasher)
     {
         InitChecksum24((ulong*)*(int*)((nint)hasher + 24));
     }
@@ -1398,51 +1398,51 @@ internal partial class Module
     {
         return false;
     }
-    public unsafe static uint BitWidth(mq* hasher)
+    public unsafe static uint BitWidth(Ripemd160Hasher* hasher)
     {
         return 20;
     }
-    public unsafe static void ReadResult(mq* hasher, uint* result)
+    public unsafe static void ReadResult(Ripemd160Hasher* hasher, uint* result)
     {
         ReadChecksum20B((uint*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(mq* hasher)
+    public unsafe static void Reset(Ripemd160Hasher* hasher)
     {
         InitChecksum20B((uint*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(fv* hasher)
+    public unsafe static uint BitWidth(Ripemd320Hasher* hasher)
     {
         return 40;
     }
-    public unsafe static void ReadResult(fv* hasher, uint* result)
+    public unsafe static void ReadResult(Ripemd320Hasher* hasher, uint* result)
     {
         ReadChecksum40((uint*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(fv* hasher)
+    public unsafe static void Reset(Ripemd320Hasher* hasher)
     {
         InitChecksum40((uint*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(j* hasher)
+    public unsafe static uint BitWidth(Ripemd128Hasher* hasher)
     {
         return 16;
     }
-    public unsafe static void ReadResult(j* hasher, uint* result)
+    public unsafe static void ReadResult(Ripemd128Hasher* hasher, uint* result)
     {
         ReadChecksum16C((uint*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(j* hasher)
+    public unsafe static void Reset(Ripemd128Hasher* hasher)
     {
         InitChecksum16C((uint*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(dy* hasher)
+    public unsafe static uint BitWidth(Ripemd256Hasher* hasher)
     {
         return 32;
     }
-    public unsafe static void ReadResult(dy* hasher, uint* result)
+    public unsafe static void ReadResult(Ripemd256Hasher* hasher, uint* result)
     {
         ReadChecksum32B((uint*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(dy* hasher)
+    public unsafe static void Reset(Ripemd256Hasher* hasher)
     {
         InitChecksum32B((uint*)*(int*)((nint)hasher + 24));
     }
@@ -1509,31 +1509,31 @@ internal partial class Module
     {
         return (ja*)((nint)instance + 36);
     }
-    public unsafe static uint BitWidth(dv* hasher)
+    public unsafe static uint BitWidth(WhirlpoolHasher* hasher)
     {
         return 64;
     }
-    public unsafe static void ReadResult(dv* hasher, ulong* result)
+    public unsafe static void ReadResult(WhirlpoolHasher* hasher, ulong* result)
     {
         ReadChecksum64B((ulong*)*(int*)((nint)hasher + 24), result);
     }
-    public unsafe static void Reset(dv* hasher)
+    public unsafe static void Reset(WhirlpoolHasher* hasher)
     {
         InitChecksum64B((ulong*)*(int*)((nint)hasher + 24));
     }
-    public unsafe static uint BitWidth(@is* hasher)
+    public unsafe static uint BitWidth(PanamaHasher* hasher)
     {
         return 32;
     }
-    public unsafe static void Reset(@is* hasher)
+    public unsafe static void Reset(PanamaHasher* hasher)
     {
-        Reset((gg*)((nint)hasher + 36));
+        Reset((Panama*)((nint)hasher + 36));
     }
-    public unsafe static void ReadResult(@is* hasher, uint* result)
+    public unsafe static void ReadResult(PanamaHasher* hasher, uint* result)
     {
         // One value is asked for, so only the first output pointer is given and the other two are
         // null.
-        ReadResult((gg*)((nint)hasher + 36), 1, result, null, null);
+        ReadResult((Panama*)((nint)hasher + 36), 1, result, null, null);
     }
     /// <summary>
     /// These accessors read fixed offsets inside each native hasher type. The offsets differ from

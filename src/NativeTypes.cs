@@ -12,7 +12,7 @@ internal struct a4 { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct ad { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct ae { }
+internal struct Sha384Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct ag { }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
@@ -26,13 +26,13 @@ internal struct aw { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct b0 { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct b5 { }
+internal struct Md4Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct b7 { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct b8 { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct b9 { }
+internal struct Sha256Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct ba { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
@@ -126,9 +126,9 @@ internal struct dm { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct dr { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct dv { }
+internal struct WhirlpoolHasher { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct dy { }
+internal struct Ripemd256Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct e { }
 [StructLayout(LayoutKind.Sequential, Size = 20)]
@@ -182,7 +182,7 @@ internal struct fo { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct ft { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct fv { }
+internal struct Ripemd320Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct g0 { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
@@ -200,19 +200,19 @@ internal struct gd { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct gf { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
-internal struct gg { }
+internal struct Panama { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct gi { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct gj { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct gk { }
+internal struct TigerHasher { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct go { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct gs { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct gt { }
+internal struct Sha512Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct gv { }
 [StructLayout(LayoutKind.Sequential, Size = 204)]
@@ -242,19 +242,19 @@ internal struct i1 { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct i2 { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct id { }
+internal struct Sha1Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct @if { }
+internal struct Md5Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct ij { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct ik { }
 [StructLayout(LayoutKind.Sequential, Size = 37)]
-internal struct @is { }
+internal struct PanamaHasher { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct it { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct j { }
+internal struct Ripemd128Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct j3 { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
@@ -350,7 +350,7 @@ internal struct mh { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct mo { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct mq { }
+internal struct Ripemd160Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct mx { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]

@@ -39,18 +39,18 @@ public unsafe class HashWrapperTests
 
     private static readonly Wrapper[] Wrappers =
     {
-        Narrow("MD4", false, h => Module.Reset((b5*)h), (h, d) => Module.ReadResult((b5*)h, (uint*)d), h => Module.BitWidth((b5*)h), "a448017aaf21d8525fc10ae87aa6729d"),
-        Narrow("MD5", false, h => Module.Reset((@if*)h), (h, d) => Module.ReadResult((@if*)h, (uint*)d), h => Module.BitWidth((@if*)h), "900150983cd24fb0d6963f7d28e17f72"),
-        Narrow("SHA-1", true, h => Module.Reset((id*)h), (h, d) => Module.ReadResult((id*)h, (uint*)d), h => Module.BitWidth((id*)h), "a9993e364706816aba3e25717850c26c9cd0d89d"),
-        Narrow("SHA-256", true, h => Module.Reset((b9*)h), (h, d) => Module.ReadResult((b9*)h, (uint*)d), h => Module.BitWidth((b9*)h), "ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad"),
-        Wide("SHA-384", 128, 0x80, true, h => Module.Reset((ae*)h), (h, d) => Module.ReadResult((ae*)h, (ulong*)d), h => Module.BitWidth((ae*)h), "cb00753f45a35e8bb5a03d699ac65007272c32ab0eded1631a8b605a43ff5bed8086072ba1e7cc2358baeca134c825a7"),
-        Wide("SHA-512", 128, 0x80, true, h => Module.Reset((gt*)h), (h, d) => Module.ReadResult((gt*)h, (ulong*)d), h => Module.BitWidth((gt*)h), "ddaf35a193617abacc417349ae20413112e6fa4e89a97ea20a9eeee64b55d39a2192992a274fc1a836ba3c23a3feebbd454d4423643ce80e2a9ac94fa54ca49f"),
-        Narrow("RIPEMD-128", false, h => Module.Reset((j*)h), (h, d) => Module.ReadResult((j*)h, (uint*)d), h => Module.BitWidth((j*)h), "c14a12199c66e4ba84636b0f69144c77"),
-        Narrow("RIPEMD-160", false, h => Module.Reset((mq*)h), (h, d) => Module.ReadResult((mq*)h, (uint*)d), h => Module.BitWidth((mq*)h), "8eb208f7e05d987a9b044a8e98c6b087f15a0bfc"),
-        Narrow("RIPEMD-256", false, h => Module.Reset((dy*)h), (h, d) => Module.ReadResult((dy*)h, (uint*)d), h => Module.BitWidth((dy*)h), "afbd6e228b9d8cbbcef5ca2d03e6dba10ac0bc7dcbe4680e1e42d2e975459b65"),
-        Narrow("RIPEMD-320", false, h => Module.Reset((fv*)h), (h, d) => Module.ReadResult((fv*)h, (uint*)d), h => Module.BitWidth((fv*)h), "de4c01b3054f8930a79d09ae738e92301e5a17085beffdc1b8d116713e74f82fa942d64cdbc4682d"),
-        Wide("Tiger", 64, 0x01, false, h => Module.Reset((gk*)h), (h, d) => Module.ReadResult((gk*)h, (ulong*)d), h => Module.BitWidth((gk*)h), "2aab1484e8c158f2bfb8c5ff41b57a525129131c957b5f93"),
-        Wide("Whirlpool", 64, 0x80, true, h => Module.Reset((dv*)h), (h, d) => Module.ReadResult((dv*)h, (ulong*)d), h => Module.BitWidth((dv*)h), "4e2448a4c6f486bb16b6562c73b4020bf3043e3a731bce721ae1b303d97e6d4c7181eebdb6c57e277d0e34957114cbd6c797fc9d95d8b582d225292076d4eef5"),
+        Narrow("MD4", false, h => Module.Reset((Md4Hasher*)h), (h, d) => Module.ReadResult((Md4Hasher*)h, (uint*)d), h => Module.BitWidth((Md4Hasher*)h), "a448017aaf21d8525fc10ae87aa6729d"),
+        Narrow("MD5", false, h => Module.Reset((Md5Hasher*)h), (h, d) => Module.ReadResult((Md5Hasher*)h, (uint*)d), h => Module.BitWidth((Md5Hasher*)h), "900150983cd24fb0d6963f7d28e17f72"),
+        Narrow("SHA-1", true, h => Module.Reset((Sha1Hasher*)h), (h, d) => Module.ReadResult((Sha1Hasher*)h, (uint*)d), h => Module.BitWidth((Sha1Hasher*)h), "a9993e364706816aba3e25717850c26c9cd0d89d"),
+        Narrow("SHA-256", true, h => Module.Reset((Sha256Hasher*)h), (h, d) => Module.ReadResult((Sha256Hasher*)h, (uint*)d), h => Module.BitWidth((Sha256Hasher*)h), "ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad"),
+        Wide("SHA-384", 128, 0x80, true, h => Module.Reset((Sha384Hasher*)h), (h, d) => Module.ReadResult((Sha384Hasher*)h, (ulong*)d), h => Module.BitWidth((Sha384Hasher*)h), "cb00753f45a35e8bb5a03d699ac65007272c32ab0eded1631a8b605a43ff5bed8086072ba1e7cc2358baeca134c825a7"),
+        Wide("SHA-512", 128, 0x80, true, h => Module.Reset((Sha512Hasher*)h), (h, d) => Module.ReadResult((Sha512Hasher*)h, (ulong*)d), h => Module.BitWidth((Sha512Hasher*)h), "ddaf35a193617abacc417349ae20413112e6fa4e89a97ea20a9eeee64b55d39a2192992a274fc1a836ba3c23a3feebbd454d4423643ce80e2a9ac94fa54ca49f"),
+        Narrow("RIPEMD-128", false, h => Module.Reset((Ripemd128Hasher*)h), (h, d) => Module.ReadResult((Ripemd128Hasher*)h, (uint*)d), h => Module.BitWidth((Ripemd128Hasher*)h), "c14a12199c66e4ba84636b0f69144c77"),
+        Narrow("RIPEMD-160", false, h => Module.Reset((Ripemd160Hasher*)h), (h, d) => Module.ReadResult((Ripemd160Hasher*)h, (uint*)d), h => Module.BitWidth((Ripemd160Hasher*)h), "8eb208f7e05d987a9b044a8e98c6b087f15a0bfc"),
+        Narrow("RIPEMD-256", false, h => Module.Reset((Ripemd256Hasher*)h), (h, d) => Module.ReadResult((Ripemd256Hasher*)h, (uint*)d), h => Module.BitWidth((Ripemd256Hasher*)h), "afbd6e228b9d8cbbcef5ca2d03e6dba10ac0bc7dcbe4680e1e42d2e975459b65"),
+        Narrow("RIPEMD-320", false, h => Module.Reset((Ripemd320Hasher*)h), (h, d) => Module.ReadResult((Ripemd320Hasher*)h, (uint*)d), h => Module.BitWidth((Ripemd320Hasher*)h), "de4c01b3054f8930a79d09ae738e92301e5a17085beffdc1b8d116713e74f82fa942d64cdbc4682d"),
+        Wide("Tiger", 64, 0x01, false, h => Module.Reset((TigerHasher*)h), (h, d) => Module.ReadResult((TigerHasher*)h, (ulong*)d), h => Module.BitWidth((TigerHasher*)h), "2aab1484e8c158f2bfb8c5ff41b57a525129131c957b5f93"),
+        Wide("Whirlpool", 64, 0x80, true, h => Module.Reset((WhirlpoolHasher*)h), (h, d) => Module.ReadResult((WhirlpoolHasher*)h, (ulong*)d), h => Module.BitWidth((WhirlpoolHasher*)h), "4e2448a4c6f486bb16b6562c73b4020bf3043e3a731bce721ae1b303d97e6d4c7181eebdb6c57e277d0e34957114cbd6c797fc9d95d8b582d225292076d4eef5"),
     };
 
     /// <summary>
@@ -120,12 +120,12 @@ public unsafe class HashWrapperTests
         {
             data[index] = index < text.Length ? text[index] : index == text.Length ? (byte)1 : (byte)0;
         }
-        Module.Reset((@is*)hasher);
+        Module.Reset((PanamaHasher*)hasher);
         for (int offset = 0; offset < length; offset += 32)
         {
-            Module.ReadResult((@is*)hasher, (uint*)(data + offset));
+            Module.ReadResult((PanamaHasher*)hasher, (uint*)(data + offset));
         }
-        Module.ReadResult((gg*)(hasher + 36), 32, null, null, null);
+        Module.ReadResult((Panama*)(hasher + 36), 32, null, null, null);
         byte* output = (byte*)Module.AllocateBlock(32);
         Iterate(hasher + 36, 1, null, output, null, 4);
         string digest = "";
@@ -134,6 +134,6 @@ public unsafe class HashWrapperTests
             digest += output[index].ToString("x2");
         }
         Assert.Equal(expected, digest);
-        Assert.Equal(32u, Module.BitWidth((@is*)hasher));
+        Assert.Equal(32u, Module.BitWidth((PanamaHasher*)hasher));
     }
 }
