@@ -74,15 +74,15 @@ internal partial class Module
         Destroy((NativeString*)((nint)instance + 16));
     }
     /// <summary>
-    /// Destroy(ff*) and Destroy(lk*) release word lists of 4- and 8-byte elements: the block at
-    /// offset 4 is zeroed over ByteSize bytes and deleted, then the block and the count at offset 8
-    /// are cleared.
+    /// Destroy(UIntBlock*) and Destroy(ULongBlock*) release word lists of 4- and 8-byte elements:
+    /// the block at offset 4 is zeroed over ByteSize bytes and deleted, then the block and the
+    /// count at offset 8 are cleared.
     /// </summary>
-    public unsafe static void Destroy(ff* list)
+    public unsafe static void Destroy(UIntBlock* list)
     {
         ReleaseWords((nint)list, ByteSize(list));
     }
-    public unsafe static void Destroy(lk* list)
+    public unsafe static void Destroy(ULongBlock* list)
     {
         ReleaseWords((nint)list, ByteSize(list));
     }
@@ -95,9 +95,9 @@ internal partial class Module
     }
     /// <summary>
     /// Zeroes the block at offset 4 over the byte count at offset 8, so its contents do not
-    /// outlive it once Destroy(ft*) deletes it.
+    /// outlive it once Destroy(ByteBlock*) deletes it.
     /// </summary>
-    public unsafe static void Clear(ft* buffer)
+    public unsafe static void Clear(ByteBlock* buffer)
     {
         Clear((byte*)*(int*)((nint)buffer + 4), (uint)(*(int*)((nint)buffer + 8)));
     }
@@ -160,12 +160,12 @@ internal partial class Module
         *GetAddress(result) = *GetAddress(factory);
     }
     /// <summary>
-    /// One step of GOST R 34.11-94 on a 32-byte block, in na's layout: sum[8] words at 0, hash[8]
-    /// at 32, len[8] at 64, the partial block at 96 and its count at 128 (see Update(na*)). The
-    /// block's little-endian words are added into sum with carry, the hash is compressed with the
-    /// block, and bits is added to the 64-bit count in len.
+    /// One step of GOST R 34.11-94 on a 32-byte block, in GostState's layout: sum[8] words at 0,
+    /// hash[8] at 32, len[8] at 64, the partial block at 96 and its count at 128 (see
+    /// Update(GostState*)). The block's little-endian words are added into sum with carry, the hash
+    /// is compressed with the block, and bits is added to the 64-bit count in len.
     /// </summary>
-    public unsafe static void HashBlock(na* state, byte* block, uint bits)
+    public unsafe static void HashBlock(GostState* state, byte* block, uint bits)
     {
         ulong carry = 0;
         int index = 0;

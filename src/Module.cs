@@ -227,7 +227,7 @@ internal partial class Module
     public unsafe static extern void ReadChecksum16A(uint* state, uint* result);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public unsafe static extern void Fill(ff* list, uint count, byte value);
+    public unsafe static extern void Fill(UIntBlock* list, uint count, byte value);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern void Reserve(np* buffer, uint size);
@@ -249,7 +249,7 @@ internal partial class Module
     public unsafe static extern void ReadChecksumWide(ulong* state, ulong* result);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public unsafe static extern void Fill(lk* list, uint count, byte value);
+    public unsafe static extern void Fill(ULongBlock* list, uint count, byte value);
     [DllImport("libcrypto++.so.8", EntryPoint = "_ZN8CryptoPP9RIPEMD1289TransformEPjPKj")]
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
@@ -574,7 +574,7 @@ internal partial class Module
     /// Only the ints at offsets 4 and 8 are cleared; the four bytes at offset 0 are left as they
     /// are.
     /// </summary>
-    public unsafe static void Reset(b7* hash)
+    public unsafe static void Reset(GHashState* hash)
     {
         *(int*)((nint)hash + 4) = 0;
         *(int*)((nint)hash + 8) = 0;
@@ -584,7 +584,7 @@ internal partial class Module
     /// multiplied by 9 and the other by 33. Each byte is added as 0 to 255, and both values wrap at
     /// 32 bits in an unchecked context. Bytes 1 then 2 give 1 * 9 + 2 = 11 and 1 * 33 + 2 = 35.
     /// </summary>
-    public unsafe static void Update(b7* hash, byte* data, uint length)
+    public unsafe static void Update(GHashState* hash, byte* data, uint length)
     {
         uint index = 0;
         if (0 < length)
@@ -608,7 +608,7 @@ internal partial class Module
     /// 100). With nothing buffered and 64 new bytes, the second block ends up buffered with the
     /// count at 32.
     /// </summary>
-    public unsafe static void Update(na* state, byte* data, uint length)
+    public unsafe static void Update(GostState* state, byte* data, uint length)
     {
         uint offset;
         uint count = (uint)(*(int*)((nint)state + 128));
@@ -873,15 +873,15 @@ internal partial class Module
     }
     public unsafe static void Destroy(lp* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(ga* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(a0* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     [SpecialName]
     public unsafe static h6* Construct(h6* instance)
@@ -962,70 +962,70 @@ internal partial class Module
     }
     public unsafe static void Destroy(mo* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(gf* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(i2* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(jj* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(jc* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(d3* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(d6* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(h7* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(bq* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(r* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(gj* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(kj* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(ag* instance)
     {
     }
     public unsafe static void Destroy(js* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(fe* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(cq* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(h1* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(l7* instance)
     {
@@ -1033,31 +1033,31 @@ internal partial class Module
     }
     public unsafe static void Destroy(bc* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(ob* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(g8* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(ca* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(cb* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(k3* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(mx* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(fo* instance)
     {
@@ -1065,123 +1065,123 @@ internal partial class Module
     }
     public unsafe static void Destroy(gd* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(ee* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(Md4Hasher* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(Md5Hasher* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(Sha1Hasher* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(Sha256Hasher* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(Sha384Hasher* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(Sha512Hasher* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(Ripemd128Hasher* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(Ripemd256Hasher* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(Ripemd320Hasher* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(TigerHasher* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(WhirlpoolHasher* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(b0* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(Ripemd160Hasher* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(bz* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(nq* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(it* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(n7* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(ny* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(oa* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(gv* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(lt* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(ed* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(cm* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(gi* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(ad* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(nj* instance)
     {
-        Destroy((ff*)instance);
+        Destroy((UIntBlock*)instance);
     }
     public unsafe static void Destroy(jr* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     public unsafe static void Destroy(au* instance)
     {
-        Destroy((lk*)instance);
+        Destroy((ULongBlock*)instance);
     }
     /// <summary>
     /// NativeString keeps short text inline. The int at offset 24 is the capacity and the int at
@@ -1263,26 +1263,26 @@ internal partial class Module
         return false;
     }
     /// <summary>
-    /// Element count at offset 8 times 8, the ElementSize of lk. 5 elements give 40 bytes. The
-    /// result wraps from 2^29 elements up.
+    /// Element count at offset 8 times 8, the ElementSize of ULongBlock. 5 elements give 40 bytes.
+    /// The result wraps from 2^29 elements up.
     /// </summary>
-    public unsafe static uint ByteSize(lk* list)
+    public unsafe static uint ByteSize(ULongBlock* list)
     {
         return (uint)(*(int*)((nint)list + 8) << 3);
     }
-    public unsafe static uint ElementSize(lk* list)
+    public unsafe static uint ElementSize(ULongBlock* list)
     {
         return 8;
     }
     /// <summary>
-    /// Element count at offset 8 times 4, the ElementSize of ff. 5 elements give 20 bytes. The
-    /// result wraps from 2^30 elements up.
+    /// Element count at offset 8 times 4, the ElementSize of UIntBlock. 5 elements give 20 bytes.
+    /// The result wraps from 2^30 elements up.
     /// </summary>
-    public unsafe static uint ByteSize(ff* list)
+    public unsafe static uint ByteSize(UIntBlock* list)
     {
         return (uint)(*(int*)((nint)list + 8) << 2);
     }
-    public unsafe static uint ElementSize(ff* list)
+    public unsafe static uint ElementSize(UIntBlock* list)
     {
         return 4;
     }
@@ -1387,7 +1387,7 @@ internal partial class Module
     /// Clear runs before the block at offset 4 is deleted. The field is cleared after Delete so it
     /// does not keep the freed address.
     /// </summary>
-    public unsafe static void Destroy(ft* buffer)
+    public unsafe static void Destroy(ByteBlock* buffer)
     {
         Clear(buffer);
         Delete((void*)*(int*)((nint)buffer + 4));
@@ -2220,9 +2220,9 @@ internal partial class Module
         return (sbyte*)result;
     }
     /// <summary>
-    /// The old size and data pointer are both read before either field changes. The value Reallocate
-    /// returns replaces the data pointer at offset 8, and only then is the new size stored at
-    /// offset 4.
+    /// The old size and data pointer are both read before either field changes. The value
+    /// Reallocate returns replaces the data pointer at offset 8, and only then is the new size
+    /// stored at offset 4.
     /// </summary>
     public unsafe static void Resize(cr* buffer, uint size)
     {

@@ -28,7 +28,7 @@ internal struct b0 { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
 internal struct Md4Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
-internal struct b7 { }
+internal struct GHashState { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct b8 { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
@@ -172,7 +172,7 @@ internal struct fd { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct fe { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
-internal struct ff { }
+internal struct UIntBlock { }
 [StructLayout(LayoutKind.Sequential, Size = 344)]
 internal struct fi { }
 [StructLayout(LayoutKind.Sequential, Size = 20)]
@@ -180,7 +180,7 @@ internal struct fk { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct fo { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
-internal struct ft { }
+internal struct ByteBlock { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
 internal struct Ripemd320Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 32)]
@@ -326,7 +326,7 @@ internal struct lh { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct li { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
-internal struct lk { }
+internal struct ULongBlock { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct lm { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
@@ -356,7 +356,7 @@ internal struct mx { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct n7 { }
 [StructLayout(LayoutKind.Sequential, Size = 132)]
-internal struct na { }
+internal struct GostState { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct ne { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]

@@ -4,7 +4,7 @@ using Xunit;
 public unsafe class GostTests
 {
     /// <summary>
-    /// Feeds the pieces through Update(na*), then finishes the GOST way: the partial block,
+    /// Feeds the pieces through Update(GostState*), then finishes the GOST way: the partial block,
     /// zero-padded, with its bit count, then the compression with len and with sum.
     /// </summary>
     private static string Digest(params string[] pieces)
@@ -18,7 +18,7 @@ public unsafe class GostTests
         {
             fixed (byte* data = Encoding.ASCII.GetBytes(piece + "\0"))
             {
-                Module.Update((na*)state, data, (uint)piece.Length);
+                Module.Update((GostState*)state, data, (uint)piece.Length);
             }
         }
         int count = *(int*)(state + 128);
@@ -28,7 +28,7 @@ public unsafe class GostTests
             {
                 state[96 + index] = 0;
             }
-            Module.HashBlock((na*)state, state + 96, (uint)count * 8);
+            Module.HashBlock((GostState*)state, state + 96, (uint)count * 8);
         }
         Module.Compress((uint*)(state + 32), (uint*)(state + 64));
         Module.Compress((uint*)(state + 32), (uint*)state);

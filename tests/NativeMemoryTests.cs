@@ -167,11 +167,11 @@ public unsafe class NativeMemoryTests
             *(int*)((nint)list + 8) = 3;
         }
         void*[] blocks = { (void*)Word(lists[0], 4), (void*)Word(lists[1], 4), (void*)Word(lists[2], 4) };
-        Assert.Equal(12u, Module.ByteSize((ff*)lists[0]));
-        Assert.Equal(24u, Module.ByteSize((lk*)lists[1]));
+        Assert.Equal(12u, Module.ByteSize((UIntBlock*)lists[0]));
+        Assert.Equal(24u, Module.ByteSize((ULongBlock*)lists[1]));
         Module.Destroy((lp*)lists[0]);
         Module.Destroy((jc*)lists[1]);
-        Module.Destroy((ft*)lists[2]);
+        Module.Destroy((ByteBlock*)lists[2]);
         for (int index = 0; index < 3; index++)
         {
             Assert.Equal(0, Word(lists[index], 4));

@@ -84,8 +84,8 @@ public unsafe class RegisterTests
     {
         uint* hash = stackalloc uint[3] { 5, 6, 7 };
         byte* data = stackalloc byte[2] { 1, 2 };
-        Module.Reset((b7*)hash);
-        Module.Update((b7*)hash, data, 2);
+        Module.Reset((GHashState*)hash);
+        Module.Update((GHashState*)hash, data, 2);
         Assert.Equal(new uint[] { 5, 11, 35 }, new[] { hash[0], hash[1], hash[2] });
     }
 }
