@@ -51,12 +51,12 @@ public class HashTypeConfigForm : Form
 	/// <summary>
 	/// Static, so applied choices outlive any one dialog instance.
 	/// </summary>
-	public static bool[] selectedHashes = new bool[(int)Module.CS_FILE_NUM_TYPE];
+	public static bool[] selectedHashes = new bool[Module.CS_FILE_NUM_TYPE];
 	public CheckedListBox hashList;
 	private Button btnSaveClose;
 	private Container components = null;
-	private Button button2;
-	private Button button3;
+	private Button btnSelectAll;
+	private Button btnSelectNone;
 	private int maxItems;
 
 	protected override void Dispose(bool disposing)
@@ -70,12 +70,12 @@ public class HashTypeConfigForm : Form
 
 	private void InitializeComponent()
 	{
-		this.maxItems = 28;
+		this.maxItems = (int)Module.CS_FILE_NUM_TYPE;
 		System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(HashTypeConfigForm));
 		this.hashList = new CheckedListBox();
 		this.btnSaveClose = new Button();
-		this.button2 = new Button();
-		this.button3 = new Button();
+		this.btnSelectAll = new Button();
+		this.btnSelectNone = new Button();
 		this.SuspendLayout();
 		this.hashList.BackColor = SystemColors.Control;
 		this.hashList.BorderStyle = BorderStyle.None;
@@ -123,22 +123,22 @@ public class HashTypeConfigForm : Form
 		this.btnSaveClose.TabIndex = 1;
 		this.btnSaveClose.Text = "Apply";
 		this.btnSaveClose.Click += this.btnSaveClose_Click;
-		this.button2.Location = new Point(8, 233);
-		this.button2.Name = "button2";
-		this.button2.Size = new Size(104, 25);
-		this.button2.TabIndex = 2;
-		this.button2.Text = "Select All";
-		this.button2.Click += this.button2_Click;
-		this.button3.Location = new Point(122, 233);
-		this.button3.Name = "button3";
-		this.button3.Size = new Size(104, 25);
-		this.button3.TabIndex = 3;
-		this.button3.Text = "Select None";
-		this.button3.Click += this.button3_Click;
+		this.btnSelectAll.Location = new Point(8, 233);
+		this.btnSelectAll.Name = "button2";
+		this.btnSelectAll.Size = new Size(104, 25);
+		this.btnSelectAll.TabIndex = 2;
+		this.btnSelectAll.Text = "Select All";
+		this.btnSelectAll.Click += this.btnSelectAll_Click;
+		this.btnSelectNone.Location = new Point(122, 233);
+		this.btnSelectNone.Name = "button3";
+		this.btnSelectNone.Size = new Size(104, 25);
+		this.btnSelectNone.TabIndex = 3;
+		this.btnSelectNone.Text = "Select None";
+		this.btnSelectNone.Click += this.btnSelectNone_Click;
 		this.AutoScaleBaseSize = new Size(5, 13);
 		this.ClientSize = new Size(234, 296);
-		this.Controls.Add(this.button3);
-		this.Controls.Add(this.button2);
+		this.Controls.Add(this.btnSelectNone);
+		this.Controls.Add(this.btnSelectAll);
 		this.Controls.Add(this.btnSaveClose);
 		this.Controls.Add(this.hashList);
 		this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
@@ -199,7 +199,7 @@ public class HashTypeConfigForm : Form
 	/// <summary>
 	/// Select All and Select None change only the ticks until Apply copies them.
 	/// </summary>
-	private void button2_Click(object sender, EventArgs e)
+	private void btnSelectAll_Click(object sender, EventArgs e)
 	{
 		int num = 0;
 		if (this.hashList.Items.Count > 0)
@@ -213,7 +213,7 @@ public class HashTypeConfigForm : Form
 		}
 	}
 
-	private void button3_Click(object sender, EventArgs e)
+	private void btnSelectNone_Click(object sender, EventArgs e)
 	{
 		int num = 0;
 		if (this.hashList.Items.Count > 0)
