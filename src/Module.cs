@@ -35,7 +35,7 @@ internal partial class Module
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SpecialName]
     [SuppressUnmanagedCodeSecurity]
-    public unsafe static extern lm* Construct(lm* instance, bool flag);
+    public unsafe static extern Algorithm* Construct(Algorithm* instance, bool flag);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
     public unsafe static extern sbyte* ScanText(sbyte* text);
@@ -66,7 +66,7 @@ internal partial class Module
     public unsafe static extern void* Allocate(uint size);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SuppressUnmanagedCodeSecurity]
-    public unsafe static extern void Assign(aw* target, lm* source, uint count);
+    public unsafe static extern void Assign(aw* target, Algorithm* source, uint count);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
     [SpecialName]
     [SuppressUnmanagedCodeSecurity]
@@ -732,9 +732,9 @@ internal partial class Module
     [SpecialName]
     public unsafe static dd* Construct(dd* instance)
     {
-        // dd is built as an lm with the flag false; Construct(np*) builds np the same way with
-        // true.
-        Construct((lm*)instance, false);
+        // dd is built as an Algorithm with the flag false; Construct(np*) builds np the same way
+        // with true.
+        Construct((Algorithm*)instance, false);
         return instance;
     }
     public unsafe static byte* GetData(dd* source, uint* size)
@@ -846,7 +846,7 @@ internal partial class Module
     [SpecialName]
     public unsafe static np* Construct(np* instance)
     {
-        Construct((lm*)instance, true);
+        Construct((Algorithm*)instance, true);
         return instance;
     }
     public unsafe static void Destroy(b8* instance)
@@ -2270,72 +2270,72 @@ internal partial class Module
     /// </summary>
     public unsafe static void HandleData(bo* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(dr* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(k* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(ce* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(es* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(et* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(a4* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(e* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(kb* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(ba* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(cu* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(kq* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(j8* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public unsafe static void HandleData(ik* handler, ij kind, byte* data, uint length, ja* address)
     {
-        Assign((aw*)((nint)handler + 4), (lm*)handler, length);
+        Assign((aw*)((nint)handler + 4), (Algorithm*)handler, length);
         Update((c4*)handler, data, length);
     }
     public static void Process(NativeString.Iterator first, NativeString.Iterator last)

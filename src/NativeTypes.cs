@@ -328,7 +328,7 @@ internal struct li { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct ULongBlock { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct lm { }
+internal struct Algorithm { }
 [StructLayout(LayoutKind.Sequential, Size = 28)]
 internal struct NativeString
 {
