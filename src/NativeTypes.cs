@@ -11,10 +11,10 @@ internal struct a0 { }
 internal struct a4 { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct ad { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Sha384Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct ag { }
+[StructLayout(LayoutKind.Sequential, Size = 8)]
+internal struct Algorithm { }
 [StructLayout(LayoutKind.Sequential, Size = 40)]
 internal struct at { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
@@ -25,14 +25,8 @@ internal struct av { }
 internal struct aw { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct b0 { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Md4Hasher { }
-[StructLayout(LayoutKind.Sequential, Size = 12)]
-internal struct GHashState { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct b8 { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Sha256Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct ba { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
@@ -63,6 +57,8 @@ internal struct by
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct a { }
 }
+[StructLayout(LayoutKind.Sequential, Size = 12)]
+internal struct ByteBlock { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct bz { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
@@ -125,10 +121,6 @@ internal struct dl { }
 internal struct dm { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct dr { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct WhirlpoolHasher { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Ripemd256Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct e { }
 [StructLayout(LayoutKind.Sequential, Size = 20)]
@@ -171,18 +163,12 @@ internal struct f0
 internal struct fd { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct fe { }
-[StructLayout(LayoutKind.Sequential, Size = 12)]
-internal struct UIntBlock { }
 [StructLayout(LayoutKind.Sequential, Size = 344)]
 internal struct fi { }
 [StructLayout(LayoutKind.Sequential, Size = 20)]
 internal struct fk { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct fo { }
-[StructLayout(LayoutKind.Sequential, Size = 12)]
-internal struct ByteBlock { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Ripemd320Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 32)]
 internal struct g0 { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
@@ -199,20 +185,18 @@ internal struct ga { }
 internal struct gd { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct gf { }
-[StructLayout(LayoutKind.Sequential, Size = 1)]
-internal struct Panama { }
+[StructLayout(LayoutKind.Sequential, Size = 12)]
+internal struct GHashState { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct gi { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct gj { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct TigerHasher { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct go { }
+[StructLayout(LayoutKind.Sequential, Size = 132)]
+internal struct GostState { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct gs { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Sha512Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct gv { }
 [StructLayout(LayoutKind.Sequential, Size = 204)]
@@ -241,20 +225,12 @@ internal struct hx { }
 internal struct i1 { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct i2 { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Sha1Hasher { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Md5Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct ij { }
 [StructLayout(LayoutKind.Sequential, Size = 8)]
 internal struct ik { }
-[StructLayout(LayoutKind.Sequential, Size = 37)]
-internal struct PanamaHasher { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct it { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Ripemd128Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct j3 { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
@@ -325,16 +301,6 @@ internal struct le { }
 internal struct lh { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct li { }
-[StructLayout(LayoutKind.Sequential, Size = 12)]
-internal struct ULongBlock { }
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct Algorithm { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct NativeString
-{
-    [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct Iterator { }
-}
 [StructLayout(LayoutKind.Sequential, Size = 20)]
 internal struct lo { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
@@ -345,18 +311,24 @@ internal struct lt { }
 internal struct lw { }
 [StructLayout(LayoutKind.Sequential, Size = 44)]
 internal struct mc { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Md4Hasher { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Md5Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 20)]
 internal struct mh { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct mo { }
-[StructLayout(LayoutKind.Sequential, Size = 28)]
-internal struct Ripemd160Hasher { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct mx { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct n7 { }
-[StructLayout(LayoutKind.Sequential, Size = 132)]
-internal struct GostState { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct NativeString
+{
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct Iterator { }
+}
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct ne { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
@@ -383,7 +355,35 @@ internal struct oi { }
 internal struct oj { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct p { }
+[StructLayout(LayoutKind.Sequential, Size = 1)]
+internal struct Panama { }
+[StructLayout(LayoutKind.Sequential, Size = 37)]
+internal struct PanamaHasher { }
 [StructLayout(LayoutKind.Sequential, Size = 12)]
 internal struct r { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Ripemd128Hasher { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Ripemd160Hasher { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Ripemd256Hasher { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Ripemd320Hasher { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Sha1Hasher { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Sha256Hasher { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Sha384Hasher { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct Sha512Hasher { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct TigerHasher { }
+[StructLayout(LayoutKind.Sequential, Size = 12)]
+internal struct UIntBlock { }
+[StructLayout(LayoutKind.Sequential, Size = 12)]
+internal struct ULongBlock { }
+[StructLayout(LayoutKind.Sequential, Size = 28)]
+internal struct WhirlpoolHasher { }
 [StructLayout(LayoutKind.Sequential, Size = 1)]
 internal struct x { }
