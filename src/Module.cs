@@ -513,8 +513,7 @@ internal partial class Module
                 do
                 {
                     // feedback starts as the bit about to leave the register, and a set input bit
-                    // flips it. So CrcPolynomial is applied when exactly one of the two bits is
-                    // set.
+                    // flips it. So CrcPolynomial applies when exactly one of the two bits is set.
                     feedback = CrcTopBit & crc;
                     crc = crc * 2;
                     if ((inBit & current) != 0)
